@@ -74,4 +74,77 @@ public class BathTests : SceneTest {
 		Touch(TouchPhase.Moved, 0, 0);
 		Assert.True(dirt.activeSelf);
 	}
+
+	// A tool with ItemDraging at (0, 3); its listener T has a sound.
+	T Tool<T> (string name) where T : MonoBehaviour, new() {
+		GameObject tool = Add(name, 0, 3);
+		T listener = WithSound<T>("listener");
+		Script<ItemDraging>(tool).layermask = new LayerMask { value = 1 };
+		return listener;
+	}
+
+	void ReleaseBringsNavBack (GameObject tool) {
+		Touch(TouchPhase.Ended, 0, 0);
+		Assert.Equal(3, tool.transform.position.y);
+		Assert.True(left.activeSelf && right.activeSelf);
+		Assert.False(tutorial.activeSelf);
+	}
+
+	[Fact]
+	public void SoapShowsBubblesUnderIt () {
+		soap listener = Tool<soap>("soapDrag");
+		Touch(TouchPhase.Began, 0, 3);
+		Touch(TouchPhase.Moved, 0, 0);
+		Assert.True(bubbles[0].activeSelf && bubbles[7].activeSelf);
+		Assert.False(bubbles[8].activeSelf);
+		Assert.True(listener.audio.isPlaying);
+		Assert.False(left.activeSelf);
+		ReleaseBringsNavBack(listener.soapDrag);
+		Assert.False(listener.audio.isPlaying);
+	}
+
+	[Fact]
+	public void TowelDriesDropsUnderIt () {
+		Towel listener = Tool<Towel>("towelDrag");
+		foreach (GameObject d in drops) d.SetActive(true);
+		Touch(TouchPhase.Began, 0, 3);
+		Touch(TouchPhase.Moved, 0, 0);
+		Assert.False(drops[0].activeSelf || drops[3].activeSelf);
+		Assert.True(drops[4].activeSelf);
+		Assert.True(listener.audio.isPlaying);
+		ReleaseBringsNavBack(listener.towelDrag);
+	}
+
+	// The tube's white tip and the picker's red tip are the tools' colliders.
+	[Fact]
+	public void MedTubeTurnsWoundIntoFadingScar () {
+		GameObject[] scars = { Add("scar1", 0, 0), Add("scar2", 5, 0) };
+		GameObject wound = Add("wound1", 0, 0);
+		Add("wound2", 5, 0);
+		foreach (GameObject s in scars) s.AddComponent<SpriteRenderer>();
+		MedTubeListner listener = Tool<MedTubeListner>("whiteSpotObj");
+		Touch(TouchPhase.Began, 0, 3);
+		Assert.False(scars[0].activeSelf);
+		Touch(TouchPhase.Moved, 0, 0);
+		float alpha = scars[0].GetComponent<SpriteRenderer>().color.a;
+		Touch(TouchPhase.Moved, 0, 0);
+		Assert.True(scars[0].activeSelf && listener.audio.isPlaying);
+		Assert.False(wound.activeSelf || scars[1].activeSelf);
+		Assert.True(scars[0].GetComponent<SpriteRenderer>().color.a < alpha && alpha < 1);
+		ReleaseBringsNavBack(listener.whiteSpotObj);
+	}
+
+	[Fact]
+	public void PickerFadesPimpleUnderIt () {
+		SpriteRenderer[] pimples = { Add("pimple1", 0, 0).AddComponent<SpriteRenderer>(), Add("pimple2", 5, 0).AddComponent<SpriteRenderer>(), Add("pimple3", 5, 5).AddComponent<SpriteRenderer>() };
+		PickerListner listener = Tool<PickerListner>("redSpotObj");
+		Touch(TouchPhase.Began, 0, 3);
+		Touch(TouchPhase.Moved, 0, 0);
+		float alpha = pimples[0].color.a;
+		Touch(TouchPhase.Moved, 0, 0);
+		Assert.True(pimples[0].color.a < alpha && alpha < 1);
+		Assert.Equal(1, pimples[1].color.a);
+		Assert.True(listener.audio.isPlaying);
+		ReleaseBringsNavBack(listener.redSpotObj);
+	}
 }
