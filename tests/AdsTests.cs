@@ -1,6 +1,7 @@
 using System.Reflection;
 using GoogleMobileAds.Api;
 using UnityEngine;
+using static UnityEngine.Engine;
 using Xunit;
 
 public class AdsTests : SceneTest {
@@ -20,13 +21,13 @@ public class AdsTests : SceneTest {
 	[Fact]
 	public void AdsAreRequestedKeptAndShown () {
 		GoogleMobileAdsDemoScript ads = Ads("interstitial", true);
-		string printed = Printed(Engine.Frame);
+		string printed = Printed(Frame);
 		Assert.Contains("HandleAdLoaded event received.", printed);
 		Assert.Contains("HandleInterstitialLoaded event received.", printed);
 		Assert.Same(AdSize.Banner, Banner(ads).adSize);
 		Assert.Equal(AdPosition.Bottom, Banner(ads).position);
 
-		Engine.NewScene();
+		NewScene();
 		Assert.True(ads.gameObject);
 
 		printed = Printed(ads.ShowInterstitial);
@@ -37,7 +38,7 @@ public class AdsTests : SceneTest {
 	[Fact]
 	public void InterstitialNotReadyIsLoadedAgain () {
 		GoogleMobileAdsDemoScript ads = Ads("", false);
-		Assert.Contains("HandleInterstitialFailedToLoad event received with message: No ad unit id", Printed(Engine.Frame));
+		Assert.Contains("HandleInterstitialFailedToLoad event received with message: No ad unit id", Printed(Frame));
 		Assert.Same(AdSize.SmartBanner, Banner(ads).adSize);
 		string printed = Printed(ads.ShowInterstitial);
 		Assert.StartsWith("Interstitial is not ready yet.\nHandleInterstitialFailedToLoad", printed);

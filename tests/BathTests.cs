@@ -1,4 +1,5 @@
 using UnityEngine;
+using static UnityEngine.Engine;
 using Xunit;
 
 // The bath: bubbles and dirt on the body, the shower's drops, nav buttons and tutorial.
@@ -23,7 +24,7 @@ public class BathTests : SceneTest {
 		new GameObject("water").transform.parent = tool.transform;
 		tool.transform.GetChild(0).gameObject.SetActive(false);
 		WithSound<shower>("listener");
-		ShowerDraging drag = Script<ShowerDraging>(tool);
+		ShowerDraging drag = AddScript<ShowerDraging>(tool);
 		drag.x = 1.5f;
 		drag.y = 1.5f;
 		drag.layermask = new LayerMask { value = 1 << 8 };
@@ -37,19 +38,19 @@ public class BathTests : SceneTest {
 		foreach (GameObject b in bubbles) b.SetActive(true);
 		drops[0].SetActive(true);
 
-		Touch(TouchPhase.Began, 0, 3);
+		Frame(TouchPhase.Began, 0, 3);
 		Assert.Equal(1.5f, drag.transform.localScale.x);
 		Assert.True(drag.transform.GetChild(0).gameObject.activeSelf);
 		Assert.False(drops[0].activeSelf);
 		Assert.False(left.activeSelf || right.activeSelf);
 		Assert.True(tutorial.activeSelf);
 
-		Touch(TouchPhase.Moved, 0, 0);
+		Frame(TouchPhase.Moved, 0, 0);
 		Assert.False(bubbles[0].activeSelf || dirt.activeSelf);
 		Assert.True(bubbles[8].activeSelf);
 		Assert.True(sound.isPlaying);
 
-		Touch(TouchPhase.Ended, 0, 0);
+		Frame(TouchPhase.Ended, 0, 0);
 		Assert.All(drops, d => Assert.True(d.activeSelf));
 		Assert.Equal(3, drag.transform.position.y);
 		Assert.Equal(1, drag.transform.localScale.x);
@@ -62,16 +63,16 @@ public class BathTests : SceneTest {
 	[Fact]
 	public void ShowerReleasedLowLeavesNoDrops () {
 		Shower();
-		Touch(TouchPhase.Began, 0, 3);
-		Touch(TouchPhase.Ended, 0, -1);
+		Frame(TouchPhase.Began, 0, 3);
+		Frame(TouchPhase.Ended, 0, -1);
 		Assert.All(drops, d => Assert.False(d.activeSelf));
 	}
 
 	[Fact]
 	public void ShowerOutsideItsLayerMaskIsNotDragged () {
 		Shower().gameObject.layer = 0;
-		Touch(TouchPhase.Began, 0, 3);
-		Touch(TouchPhase.Moved, 0, 0);
+		Frame(TouchPhase.Began, 0, 3);
+		Frame(TouchPhase.Moved, 0, 0);
 		Assert.True(dirt.activeSelf);
 	}
 
@@ -79,12 +80,12 @@ public class BathTests : SceneTest {
 	T Tool<T> (string name) where T : MonoBehaviour, new() {
 		GameObject tool = Add(name, 0, 3);
 		T listener = WithSound<T>("listener");
-		Script<ItemDraging>(tool).layermask = new LayerMask { value = 1 };
+		AddScript<ItemDraging>(tool).layermask = new LayerMask { value = 1 };
 		return listener;
 	}
 
 	void ReleaseBringsNavBack (GameObject tool) {
-		Touch(TouchPhase.Ended, 0, 0);
+		Frame(TouchPhase.Ended, 0, 0);
 		Assert.Equal(3, tool.transform.position.y);
 		Assert.True(left.activeSelf && right.activeSelf);
 		Assert.False(tutorial.activeSelf);
@@ -93,8 +94,8 @@ public class BathTests : SceneTest {
 	[Fact]
 	public void SoapShowsBubblesUnderIt () {
 		soap listener = Tool<soap>("soapDrag");
-		Touch(TouchPhase.Began, 0, 3);
-		Touch(TouchPhase.Moved, 0, 0);
+		Frame(TouchPhase.Began, 0, 3);
+		Frame(TouchPhase.Moved, 0, 0);
 		Assert.True(bubbles[0].activeSelf && bubbles[7].activeSelf);
 		Assert.False(bubbles[8].activeSelf);
 		Assert.True(listener.audio.isPlaying);
@@ -107,8 +108,8 @@ public class BathTests : SceneTest {
 	public void TowelDriesDropsUnderIt () {
 		Towel listener = Tool<Towel>("towelDrag");
 		foreach (GameObject d in drops) d.SetActive(true);
-		Touch(TouchPhase.Began, 0, 3);
-		Touch(TouchPhase.Moved, 0, 0);
+		Frame(TouchPhase.Began, 0, 3);
+		Frame(TouchPhase.Moved, 0, 0);
 		Assert.False(drops[0].activeSelf || drops[3].activeSelf);
 		Assert.True(drops[4].activeSelf);
 		Assert.True(listener.audio.isPlaying);
@@ -123,11 +124,11 @@ public class BathTests : SceneTest {
 		Add("wound2", 5, 0);
 		foreach (GameObject s in scars) s.AddComponent<SpriteRenderer>();
 		MedTubeListner listener = Tool<MedTubeListner>("whiteSpotObj");
-		Touch(TouchPhase.Began, 0, 3);
+		Frame(TouchPhase.Began, 0, 3);
 		Assert.False(scars[0].activeSelf);
-		Touch(TouchPhase.Moved, 0, 0);
+		Frame(TouchPhase.Moved, 0, 0);
 		float alpha = scars[0].GetComponent<SpriteRenderer>().color.a;
-		Touch(TouchPhase.Moved, 0, 0);
+		Frame(TouchPhase.Moved, 0, 0);
 		Assert.True(scars[0].activeSelf && listener.audio.isPlaying);
 		Assert.False(wound.activeSelf || scars[1].activeSelf);
 		Assert.True(scars[0].GetComponent<SpriteRenderer>().color.a < alpha && alpha < 1);
@@ -138,10 +139,10 @@ public class BathTests : SceneTest {
 	public void PickerFadesPimpleUnderIt () {
 		SpriteRenderer[] pimples = { Add("pimple1", 0, 0).AddComponent<SpriteRenderer>(), Add("pimple2", 5, 0).AddComponent<SpriteRenderer>(), Add("pimple3", 5, 5).AddComponent<SpriteRenderer>() };
 		PickerListner listener = Tool<PickerListner>("redSpotObj");
-		Touch(TouchPhase.Began, 0, 3);
-		Touch(TouchPhase.Moved, 0, 0);
+		Frame(TouchPhase.Began, 0, 3);
+		Frame(TouchPhase.Moved, 0, 0);
 		float alpha = pimples[0].color.a;
-		Touch(TouchPhase.Moved, 0, 0);
+		Frame(TouchPhase.Moved, 0, 0);
 		Assert.True(pimples[0].color.a < alpha && alpha < 1);
 		Assert.Equal(1, pimples[1].color.a);
 		Assert.True(listener.audio.isPlaying);

@@ -1,4 +1,5 @@
 using UnityEngine;
+using static UnityEngine.Engine;
 using Xunit;
 
 // The hand massage: touches drive the hands' animator, its events switch objects.
@@ -16,19 +17,19 @@ public class HandTests : SceneTest {
 		foreach (GameObject o in colliders) o.collider2D.enabled = false;
 		Animator one = hands.AddComponent<Animator>();
 		Animator both = bothHands.AddComponent<Animator>();
-		Script<HandMoves>(hands);
-		Script<BothHandsMov>(bothHands);
+		AddScript<HandMoves>(hands);
+		AddScript<BothHandsMov>(bothHands);
 		bothHands.SetActive(true);
 		one.speed = 0;
 
-		Touch(TouchPhase.Began, 0, 0);
+		Frame(TouchPhase.Began, 0, 0);
 		Assert.Equal("clickHands", one.trigger);
 		Assert.Equal("clickBhands", both.trigger);
 		Assert.Equal(0, one.speed);
-		Touch(TouchPhase.Moved, 1, 0);
+		Frame(TouchPhase.Moved, 1, 0);
 		Assert.Equal(1, one.speed);
 		hands.transform.position = new Vector3(3, 3, 0);
-		Touch(TouchPhase.Ended, 1, 0);
+		Frame(TouchPhase.Ended, 1, 0);
 		Assert.Equal(0, one.speed);
 		Assert.Equal(0, both.speed);
 		Assert.Equal(0, hands.transform.position.x);

@@ -1,4 +1,5 @@
 using UnityEngine;
+using static UnityEngine.Engine;
 using Xunit;
 
 // Menus and scene set-up: picking a girl, the leftover music, spa progress and the looks.
@@ -10,9 +11,9 @@ public class MenuTests : SceneTest {
 		girl.girlNo = 7;
 		girl.indexNo = 2;
 		girl.sceneNumber = 3;
-		Touch(TouchPhase.Began, 0, 0);
+		Frame(TouchPhase.Began, 0, 0);
 		Assert.Equal(0, AppController.itemNoArr[2]);
-		Touch(TouchPhase.Began, 9, 9);
+		Frame(TouchPhase.Began, 9, 9);
 		Assert.True(girl.audio.isPlaying);
 		Assert.Equal(7, AppController.itemNoArr[2]);
 		Assert.Equal(3, Application.loadedLevel);
@@ -23,7 +24,7 @@ public class MenuTests : SceneTest {
 		GameObject music = new GameObject("GamePlayM");
 		SoundInit.AudioBegin = true;
 		new GameObject("menu").AddComponent<Audio>();
-		Engine.Frame();
+		Frame();
 		Assert.False(music);
 		Assert.False(SoundInit.AudioBegin);
 	}
@@ -33,7 +34,7 @@ public class MenuTests : SceneTest {
 		new GameObject("GamePlayM").SetActive(false);
 		SoundInit.AudioBegin = true;
 		new GameObject("menu").AddComponent<Audio>();
-		Engine.Frame();
+		Frame();
 		Assert.True(SoundInit.AudioBegin);
 	}
 
@@ -41,19 +42,19 @@ public class MenuTests : SceneTest {
 	public void SpaProgressHidesDirtThenBlemishes () {
 		GameObject[] blemishes = { Add("wounds", 0, 0), Add("scars", 0, 0), Add("hairs", 0, 0), Add("pimples", 0, 0) };
 		GameObject dirt = Add("dirt", 0, 0);
-		Script<DeactiveObj>(Add("body", 0, 0));
+		AddScript<DeactiveObj>(Add("body", 0, 0));
 		AppController.spa2 = AppController.spa3 = true;
-		Engine.Frame();
+		Frame();
 		Assert.False(dirt.activeSelf);
 		Assert.All(blemishes, o => Assert.True(o.activeSelf));
 		AppController.spa2 = false;
-		Engine.Frame();
+		Frame();
 		Assert.All(blemishes, o => Assert.False(o.activeSelf));
 	}
 
 	GameObject[] Looks () {
 		GameObject[] looks = { Add("look1", 5, 5), Add("look2", 5, 5, false), Add("look3", 5, 5, false), Add("look4", 5, 5, false) };
-		spritechange change = Script<spritechange>(Add("next", 0, 0));
+		spritechange change = AddScript<spritechange>(Add("next", 0, 0));
 		change.obj = looks[0];
 		looks[0].AddComponent<SpriteRenderer>();
 		change.Sprites = looks;
@@ -65,8 +66,8 @@ public class MenuTests : SceneTest {
 		GameObject[] looks = Looks();
 		string printed = Printed(() => {
 			for (int i = 0; i < 4; i++) {
-				Touch(TouchPhase.Began, 0, 0);
-				Touch(TouchPhase.Ended, 0, 0);
+				Frame(TouchPhase.Began, 0, 0);
+				Frame(TouchPhase.Ended, 0, 0);
 			}
 		});
 		Assert.True(looks[3].activeSelf);
@@ -78,7 +79,7 @@ public class MenuTests : SceneTest {
 	public void MusicOffMakesNoSoundCall () {
 		Looks();
 		AppController.isMusic = false;
-		Assert.Equal("", Printed(() => Touch(TouchPhase.Began, 0, 0)));
+		Assert.Equal("", Printed(() => Frame(TouchPhase.Began, 0, 0)));
 		Assert.Equal(1, spritechange.ind);
 	}
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using static UnityEngine.Engine;
 using Xunit;
 
 // The stones: three tools to drag onto their targets, and the stone and wax animation events.
@@ -15,34 +16,34 @@ public class StoneTests : SceneTest {
 
 	GameObject Stone<T> (float x) where T : MonoBehaviour, new() {
 		GameObject tool = Add("tool", x, -2);
-		Script<T>(tool);
+		AddScript<T>(tool);
 		return tool;
 	}
 
 	[Fact]
 	public void ThirdStonePlacedShowsTheLoadingBar () {
 		GameObject[] tools = { Stone<StoneDrag>(2), Stone<StoneDrag2>(4), Stone<StoneDrag3>(6) };
-		Engine.Frame();
-		Touch(TouchPhase.Began, 2, -2);
-		Touch(TouchPhase.Moved, 2, 0);
+		Frame();
+		Frame(TouchPhase.Began, 2, -2);
+		Frame(TouchPhase.Moved, 2, 0);
 		Assert.Equal(-2, tools[0].transform.position.y);
 
 		foreach (GameObject tool in tools) tool.collider2D.enabled = true;
-		Touch(TouchPhase.Began, 2, -2);
-		Touch(TouchPhase.Moved, 0, -1);
+		Frame(TouchPhase.Began, 2, -2);
+		Frame(TouchPhase.Moved, 0, -1);
 		Assert.True(tutorial.activeSelf && ring.activeSelf && GameObject.Find("stone1"));
-		Touch(TouchPhase.Ended, 0, -1);
+		Frame(TouchPhase.Ended, 0, -1);
 		Assert.Equal(2, tools[0].transform.position.x);
 		Assert.False(tutorial.activeSelf || GameObject.Find("stone1"));
 
 		for (int i = 0; i < 3; i++) {
 			float x = 2 * (i + 1);
 			Assert.False(loadingBar.activeSelf);
-			Touch(TouchPhase.Began, x, -2);
-			Touch(TouchPhase.Moved, x, 0);
+			Frame(TouchPhase.Began, x, -2);
+			Frame(TouchPhase.Moved, x, 0);
 			Assert.False(tools[i].activeSelf || ring.activeSelf);
 			Assert.Equal(255, GameObject.Find("stone" + (i + 1)).GetComponent<SpriteRenderer>().color.a);
-			Touch(TouchPhase.Ended, x, 0);
+			Frame(TouchPhase.Ended, x, 0);
 		}
 		Assert.True(AppController.stone1 && AppController.stone2 && AppController.stone3);
 		Assert.True(loadingBar.activeSelf);
