@@ -20,7 +20,8 @@ public class DeactiveObj : MonoBehaviour {
 			scars.SetActive (false);
 			hairs.SetActive (false);
 			pimples.SetActive (false);
-		} else if (AppController.spa1 && AppController.spa2 && AppController.spa3) {
+		}
+		if (AppController.spa1 && AppController.spa2 && AppController.spa3) {
 			dress.SetActive (false);
 		}
 

@@ -39,13 +39,14 @@ public class MenuTests : SceneTest {
 	}
 
 	[Fact]
-	public void SpaProgressHidesDirtThenBlemishes () {
+	public void SpaProgressHidesDirtAndDressThenBlemishes () {
 		GameObject[] blemishes = { Add("wounds", 0, 0), Add("scars", 0, 0), Add("hairs", 0, 0), Add("pimples", 0, 0) };
-		GameObject dirt = Add("dirt", 0, 0);
+		GameObject dirt = Add("dirt", 0, 0), dress = Add("dress", 0, 0);
 		AddScript<DeactiveObj>(Add("body", 0, 0));
 		AppController.spa2 = AppController.spa3 = true;
 		Frame();
 		Assert.False(dirt.activeSelf);
+		Assert.False(dress.activeSelf);
 		Assert.All(blemishes, o => Assert.True(o.activeSelf));
 		AppController.spa2 = false;
 		Frame();
