@@ -12,7 +12,7 @@ public class StoneDrag : MonoBehaviour {
 	public GameObject ringToDeactive;
 	public GameObject tutorial;
 	public GameObject loadingBar;
-	Color alpha;
+	Color placedColor;
 	
 	void Awake () {
 		stone1SpriteRenderer = stone1.GetComponent<SpriteRenderer> ();
@@ -25,7 +25,7 @@ public class StoneDrag : MonoBehaviour {
 	
 	void Start () {
 
-		alpha = new Color(stone1SpriteRenderer.color.r,stone1SpriteRenderer.color.g,stone1SpriteRenderer.color.b,255);
+		placedColor = new Color(stone1SpriteRenderer.color.r,stone1SpriteRenderer.color.g,stone1SpriteRenderer.color.b,255);
 
 
 	}
@@ -46,7 +46,7 @@ public class StoneDrag : MonoBehaviour {
 					gameObject.SetActive(false);
 					detected = false;
 					insideshelfItem = true;
-					stone1SpriteRenderer.color = alpha;
+					stone1SpriteRenderer.color = placedColor;
 					ringToDeactive.SetActive(false);
 					transform.position = initialPosition;
 

@@ -13,7 +13,7 @@ public class StoneDrag2 : MonoBehaviour {
 	public GameObject loadingBar;
 	public GameObject ringToDeactive;
 	public GameObject tutorial;
-	Color beta;
+	Color placedColor;
 	
 	void Awake () {
 		stone2Animator = stone2.GetComponent<Animator> ();
@@ -27,7 +27,7 @@ public class StoneDrag2 : MonoBehaviour {
 	
 	void Start () {
 		
-		beta = new Color(stone2SpriteRenderer.color.r,stone2SpriteRenderer.color.g,stone2SpriteRenderer.color.b,255);
+		placedColor = new Color(stone2SpriteRenderer.color.r,stone2SpriteRenderer.color.g,stone2SpriteRenderer.color.b,255);
 	}
 	
 	void Update () {
@@ -46,7 +46,7 @@ public class StoneDrag2 : MonoBehaviour {
 					gameObject.SetActive(false);
 					detected = false;
 					insideshelfItem = true;
-					stone2SpriteRenderer.color = beta;
+					stone2SpriteRenderer.color = placedColor;
 					ringToDeactive.SetActive(false);
 					
 					detected = false;

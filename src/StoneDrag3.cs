@@ -24,7 +24,7 @@ public class StoneDrag3 : MonoBehaviour
     /// Copy of the target sprite's colour with its alpha replaced, applied once the stone is
     /// placed.
     /// </summary>
-    Color gama;
+    Color placedColor;
 
     void Awake()
     {
@@ -39,7 +39,7 @@ public class StoneDrag3 : MonoBehaviour
 
     void Start()
     {
-        gama = new Color(stone3SpriteRenderer.color.r,stone3SpriteRenderer.color.g,stone3SpriteRenderer.color.b, 255);
+        placedColor = new Color(stone3SpriteRenderer.color.r,stone3SpriteRenderer.color.g,stone3SpriteRenderer.color.b, 255);
     }
 
     void Update()
@@ -68,7 +68,7 @@ public class StoneDrag3 : MonoBehaviour
                     this.gameObject.SetActive(false);
                     detected = false;
                     insideshelfItem = true;
-                    stone3SpriteRenderer.color = gama;
+                    stone3SpriteRenderer.color = placedColor;
                     ringToDeactive.SetActive(false);
                     this.transform.position = this.initialPosition;
 
