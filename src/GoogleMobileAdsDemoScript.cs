@@ -23,13 +23,11 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
 
 	private void RequestBanner()
 	{
-		string adUnitId = _adUnitIdBaner;
-				
 		if (IsLandScape) {
-			bannerView = new BannerView (adUnitId, AdSize.Banner, AdPosition.Bottom);
+			bannerView = new BannerView (_adUnitIdBaner, AdSize.Banner, AdPosition.Bottom);
 		} else {
 			
-			bannerView = new BannerView (adUnitId, AdSize.SmartBanner, AdPosition.Bottom);
+			bannerView = new BannerView (_adUnitIdBaner, AdSize.SmartBanner, AdPosition.Bottom);
 		}
 		
 		// Register for ad events.
@@ -40,20 +38,16 @@ public class GoogleMobileAdsDemoScript : MonoBehaviour
 		bannerView.AdClosed += HandleAdClosed;
 		bannerView.AdLeftApplication += HandleAdLeftApplication;
 		
-		AdRequest request = createAdRequest();
-		
 		// Load a banner ad.
-		bannerView.LoadAd(request);
+		bannerView.LoadAd(createAdRequest());
 		
 	}
 
 	private void RequestInterstitial()
 	{	
 		
-		string adUnitId = _adUnitIdInterstitial;					
-		
 		// Create an interstitial.
-		interstitial = new InterstitialAd(adUnitId);
+		interstitial = new InterstitialAd(_adUnitIdInterstitial);
 		
 		// Register for ad events.
 		interstitial.AdLoaded += HandleInterstitialLoaded;
