@@ -3,7 +3,7 @@ using UnityEngine;
 public class StoneDrag : MonoBehaviour {
 	
 	bool detected;
-	bool insideshelfItem;
+	bool placed;
 	Vector3 initialPosition;
 	Vector2 offset;
 	Animator loadingAnimator;
@@ -32,7 +32,7 @@ public class StoneDrag : MonoBehaviour {
 	
 	void Update () {
 		if (Utility.isTouched()) {
-			if (Utility.getTouched_Phase2D(0) == TouchPhase.Began &&  collider2D == Physics2D.OverlapPoint(Utility.getPositionVector2()) && insideshelfItem == false && detected == false){
+			if (Utility.getTouched_Phase2D(0) == TouchPhase.Began &&  collider2D == Physics2D.OverlapPoint(Utility.getPositionVector2()) && placed == false && detected == false){
 				detected = true;
 				offset = new Vector2(transform.position.x - Utility.getPositionVector2().x, transform.position.y - Utility.getPositionVector2().y);
 			}
@@ -45,7 +45,7 @@ public class StoneDrag : MonoBehaviour {
 				if (gameObject.collider2D.bounds.Intersects(stone1.collider2D.bounds) ) {
 					gameObject.SetActive(false);
 					detected = false;
-					insideshelfItem = true;
+					placed = true;
 					stone1SpriteRenderer.color = placedColor;
 					ringToDeactive.SetActive(false);
 					transform.position = initialPosition;
@@ -62,7 +62,7 @@ public class StoneDrag : MonoBehaviour {
 			}
 			if (Utility.getTouched_Phase2D(0) == TouchPhase.Ended) {
 				detected = false;
-				insideshelfItem = false;
+				placed = false;
 				transform.position = initialPosition;
 
 				tutorial.SetActive(false);

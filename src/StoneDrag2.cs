@@ -3,7 +3,7 @@ using UnityEngine;
 public class StoneDrag2 : MonoBehaviour {
 	
 	bool detected;
-	bool insideshelfItem;
+	bool placed;
 	Vector3 initialPosition;
 	Vector2 offset;
 	Animator stone2Animator;
@@ -32,7 +32,7 @@ public class StoneDrag2 : MonoBehaviour {
 	
 	void Update () {
 		if (Utility.isTouched()) {
-			if (Utility.getTouched_Phase2D(0) == TouchPhase.Began &&  collider2D == Physics2D.OverlapPoint(Utility.getPositionVector2()) && insideshelfItem == false && detected == false){
+			if (Utility.getTouched_Phase2D(0) == TouchPhase.Began &&  collider2D == Physics2D.OverlapPoint(Utility.getPositionVector2()) && placed == false && detected == false){
 				detected = true;
 				offset = new Vector2(transform.position.x - Utility.getPositionVector2().x, transform.position.y - Utility.getPositionVector2().y);
 			}
@@ -45,7 +45,7 @@ public class StoneDrag2 : MonoBehaviour {
 				if (gameObject.collider2D.bounds.Intersects(stone2.collider2D.bounds) ) {
 					gameObject.SetActive(false);
 					detected = false;
-					insideshelfItem = true;
+					placed = true;
 					stone2SpriteRenderer.color = placedColor;
 					ringToDeactive.SetActive(false);
 					
@@ -62,7 +62,7 @@ public class StoneDrag2 : MonoBehaviour {
 			}
 			if (Utility.getTouched_Phase2D(0) == TouchPhase.Ended) {
 				detected = false;
-				insideshelfItem = false;
+				placed = false;
 				transform.position = initialPosition;
 				
 				tutorial.SetActive(false);

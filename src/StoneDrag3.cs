@@ -10,7 +10,7 @@ using UnityEngine;
 public class StoneDrag3 : MonoBehaviour
 {
     private bool detected = false;
-    private bool insideshelfItem = false;
+    private bool placed = false;
     private Vector3 initialPosition;
     private Vector2 offset;
     private Animator stone3Animator;
@@ -49,7 +49,7 @@ public class StoneDrag3 : MonoBehaviour
         {
             // Starting a drag also needs that no drag is already active and that the stone is not
             // already placed.
-            if (Utility.getTouched_Phase2D(0) == TouchPhase.Began && this.collider2D == Physics2D.OverlapPoint(Utility.getPositionVector2()) && insideshelfItem == false && detected == false)
+            if (Utility.getTouched_Phase2D(0) == TouchPhase.Began && this.collider2D == Physics2D.OverlapPoint(Utility.getPositionVector2()) && placed == false && detected == false)
             {
                 this.detected = true;
                 // For example, with the object at (2,1) and the touch at (1.5,0.5), the offset is
@@ -67,7 +67,7 @@ public class StoneDrag3 : MonoBehaviour
                 {
                     this.gameObject.SetActive(false);
                     detected = false;
-                    insideshelfItem = true;
+                    placed = true;
                     stone3SpriteRenderer.color = placedColor;
                     ringToDeactive.SetActive(false);
                     this.transform.position = this.initialPosition;
@@ -90,7 +90,7 @@ public class StoneDrag3 : MonoBehaviour
             if (Utility.getTouched_Phase2D(0) == TouchPhase.Ended)
             {
                 this.detected = false;
-                insideshelfItem = false;
+                placed = false;
                 this.transform.position = this.initialPosition;
                 tutorial.SetActive(false);
                 stone3.SetActive(false);
